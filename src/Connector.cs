@@ -24,12 +24,22 @@ namespace ModelAnalysis
         private const string m_TreeWndControlID = "ModelAnalysis.TreeSubWndCtrl";
         private const string m_TreeWndTabName = "ツリー表示";
 
+        // FTAツリータブ関連
+        private const string m_FTAWndControlID = "ModelAnalysis.FTASubWndCtrl";
+        private const string m_FTAWndTabName = "FTAツリー";
+
+        // HSIタブ関連
+        private const string m_HSIWndControlID = "ModelAnalysis.SafetyHSISubWndCtrl";
+        private const string m_HSIWndTabName = "HSI";
+
         /// <summary>
         /// These hold the hosted tab controls; they stay null if EA_OnPostInitialized got no
         /// repository.
         /// </summary>
         private RequirementSubWndCtrl m_pRequirementWndCtrl = null;
         private TreeSubWndCtrl m_pTreeWndCtrl = null;
+        private FTASubWndCtrl m_pFTAWndCtrl = null;
+        private SafetyHSISubWndCtrl m_pHSIWndCtrl = null;
        
 
 	  
@@ -49,6 +59,18 @@ namespace ModelAnalysis
                 m_pTreeWndCtrl.releaseRepository();
             }
             m_pTreeWndCtrl = null;
+
+            if (m_pFTAWndCtrl != null)
+            {
+                m_pFTAWndCtrl.releaseRepository();
+            }
+            m_pFTAWndCtrl = null;
+
+            if (m_pHSIWndCtrl != null)
+            {
+                m_pHSIWndCtrl.releaseRepository();
+            }
+            m_pHSIWndCtrl = null;
 
             // GCを実行する
             GC.Collect();//強制的にGCを実行する
@@ -70,6 +92,8 @@ namespace ModelAnalysis
                 // 新たにタブを作成し、m_SubWndCtrlをWndCtrl にホストする。
                 m_pRequirementWndCtrl = (RequirementSubWndCtrl)Repository.AddWindow(m_RequirementWndTabName, m_RequirementWndControlID);
                 m_pTreeWndCtrl = (TreeSubWndCtrl)Repository.AddWindow(m_TreeWndTabName, m_TreeWndControlID);
+                m_pFTAWndCtrl = (FTASubWndCtrl)Repository.AddWindow(m_FTAWndTabName, m_FTAWndControlID);
+                m_pHSIWndCtrl = (SafetyHSISubWndCtrl)Repository.AddWindow(m_HSIWndTabName, m_HSIWndControlID);
             }
         }
         public void EA_FileOpen(EA.Repository repository)
@@ -77,6 +101,8 @@ namespace ModelAnalysis
             // Throws if the tabs were never created in EA_OnPostInitialized.
             m_pRequirementWndCtrl.Repository = repository;
             m_pTreeWndCtrl.Repository = repository;
+            m_pFTAWndCtrl.Repository = repository;
+            m_pHSIWndCtrl.Repository = repository;
         }
 
 
@@ -86,6 +112,8 @@ namespace ModelAnalysis
         {
             m_pRequirementWndCtrl.releaseRepository();
             m_pTreeWndCtrl.releaseRepository();
+            m_pFTAWndCtrl.releaseRepository();
+            m_pHSIWndCtrl.releaseRepository();
         }
 
 		/// <summary>

@@ -8,9 +8,8 @@ namespace ModelAnalysis
     public partial class FMEASettingFrm : Form
     {
         /// <summary>
-        /// These hold the same list objects returned by Settings.Instance, so every add, delete,
-        /// rename and move edits the settings directly; Cancel only closes the form and does not
-        /// undo those edits.
+        /// These hold copies of the lists of Settings.Instance, so every add, delete, rename and
+        /// move edits the copies; OK puts them into the settings, Cancel drops them.
         /// </summary>
         private List<string> m_colsList = null;
         private List<string> m_wordsList = null;
@@ -24,8 +23,8 @@ namespace ModelAnalysis
         {
             // Loaded here rather than in the constructor, so the lists are null until the form has
             // loaded and no handler may run before that.
-            m_colsList = Settings.Instance.ColsList;
-            m_wordsList = Settings.Instance.WordsList;
+            m_colsList = new List<string>(Settings.Instance.ColsList);
+            m_wordsList = new List<string>(Settings.Instance.WordsList);
 
             showCols();
             showWords();
@@ -190,8 +189,10 @@ namespace ModelAnalysis
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Saves whatever the shared lists now hold; no check is made for empty or duplicate
+            // Saves whatever the edited lists now hold; no check is made for empty or duplicate
             // names.
+            Settings.Instance.ColsList = m_colsList;
+            Settings.Instance.WordsList = m_wordsList;
             Settings.SaveToBinaryFile();
             this.Close();
         }

@@ -155,7 +155,7 @@ namespace ModelAnalysis
             // 自身に接続するすべての接続線を検査
             for (short i = 0; i < cols.Count; i++)
             {
-                Connector con = (Connector)cols.GetAt(i);
+                EA.Connector con = (EA.Connector)cols.GetAt(i);
                 if (checkedConList.Contains(con.ConnectorGUID))
                 {
                     continue;

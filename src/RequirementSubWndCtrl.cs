@@ -47,6 +47,12 @@ namespace ModelAnalysis
         /// </summary>
         private void btnExtractReq_Click(object sender, EventArgs e)
         {
+            //モデルファイルチェック.
+            if (!checkModelFile())
+            {
+                return;
+            }
+
             // 選択しているダイアグラムを取得
             Diagram dia = m_repository.GetCurrentDiagram();
             if (dia == null)
@@ -125,6 +131,12 @@ namespace ModelAnalysis
         /// </summary>
         private void btnExtractUC_Click(object sender, EventArgs e)
         {
+            //モデルファイルチェック.
+            if (!checkModelFile())
+            {
+                return;
+            }
+
             // 選択しているダイアグラムを取得
             Diagram dia = m_repository.GetCurrentDiagram();
             if (dia == null)
@@ -201,7 +213,7 @@ namespace ModelAnalysis
                 // formatting and painting handlers then show those rows as one merged block.
                 for (short connCnt = 0; connCnt < conns.Count; ++connCnt)
                 {
-                    Connector conn = (Connector)conns.GetAt(connCnt);
+                    EA.Connector conn = (EA.Connector)conns.GetAt(connCnt);
                     // 依存関系ではない場合は処理しない
                     if (conn.MetaType == null || !conn.MetaType.Equals(IConst_SA.METATYPE_DEPENDENCY))
                     {
@@ -285,6 +297,12 @@ namespace ModelAnalysis
         /// </summary>
         private void btnExtractBl_Click(object sender, EventArgs e)
         {
+            //モデルファイルチェック.
+            if (!checkModelFile())
+            {
+                return;
+            }
+
             // 選択しているダイアグラムを取得
             Diagram dia = m_repository.GetCurrentDiagram();
             if (dia == null)
@@ -358,7 +376,7 @@ namespace ModelAnalysis
                 // stereotype check.
                 for (short connCnt = 0; connCnt < conns.Count; ++connCnt)
                 {
-                    Connector conn = (Connector)conns.GetAt(connCnt);
+                    EA.Connector conn = (EA.Connector)conns.GetAt(connCnt);
                     // 充足関係ではない場合は処理しない
                     if (conn.MetaType == null || !conn.MetaType.Equals(IConst_SA.METATYPE_SATISFY))
                     {

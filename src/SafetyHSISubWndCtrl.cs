@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using EA;
 using ModelAnalysis.Param;
@@ -42,6 +44,11 @@ namespace ModelAnalysis {
         /// <param name="sender">sender</param>
         /// <param name="e">e</param>
         private void btnExtract_Click(object sender, EventArgs e) {
+            //モデルファイルチェック.
+            if (!checkModelFile()) {
+                return;
+            }
+
             Diagram objDiagram = m_repository.GetCurrentDiagram();
 
             // ダイアグラムを選択していない場合は、メッセージを表示して処理を中断する。
@@ -116,7 +123,7 @@ namespace ModelAnalysis {
 
                     Collection conn = elem2nd.Connectors;
                     for (short c = 0; c < conn.Count; c++) {
-                        Connector con = (Connector)conn.GetAt(c);
+                        EA.Connector con = (EA.Connector)conn.GetAt(c);
                         // Each connector is seen from both of its end ports, so its GUID is
                         // recorded before any check. Only the first port to reach it judges it. If
                         // that port rejects it, the other end never retries it in this extraction.
@@ -277,6 +284,34 @@ namespace ModelAnalysis {
                 HSIParam param = this.m_hsiList[i];
                 dgHSI.Rows.Add(param.OutElement, param.OutType, param.SignalName, param.InElement, param.InType);
             }
+        }
+
+        /// <summary>
+        /// 出力ボタンクリックイベントです。<br/>
+        /// HSI一覧をCSV出力します。
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        private void btnOutput_Click(object sender, EventArgs e) {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "CSVLファイル(*.csv)|*.csv|すべてのファイル(*.*)|*.*";
+            dialog.FilterIndex = 1;
+            dialog.Title = "出力先のファイルを指定してください";
+            dialog.RestoreDirectory = true;
+            if (dialog.ShowDialog() != DialogResult.OK) {
+                return;
+            }
+
+            StreamWriter sw = new StreamWriter(dialog.FileName, false, Encoding.GetEncoding("Shift_JIS"));
+            // ヘッダ出力
+            sw.Write("\"出力側要素名\",\"出力側Type\",\"信号名\",\"入力側要素名\",\"入力側Type\"\r\n");
+            foreach (HSIParam param in this.m_hsiList) {
+                sw.Write("\"" + param.OutElement + "\",\"" + param.OutType + "\",\"" + param.SignalName + "\",\""
+                       + param.InElement + "\",\"" + param.InType + "\"\r\n");
+            }
+            sw.Close();
+
+            MessageBox.Show(this, "ファイルに出力しました", "HSI", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>

@@ -47,6 +47,7 @@ namespace ModelAnalysis {
             this.btnOutput.TabIndex = 29;
             this.btnOutput.Text = "出力";
             this.btnOutput.UseVisualStyleBackColor = true;
+            this.btnOutput.Click += new System.EventHandler(this.btnOutput_Click);
             // 
             // dgHSI
             // 

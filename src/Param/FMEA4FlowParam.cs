@@ -42,9 +42,8 @@ namespace ModelAnalysis.Param
             this.inPortName = source.inPortName;
             this.inPortType = source.inPortType;
             this.guideWord = source.guideWord;
-            // Copies the reference to the list, so the copy and the source share one comment list
-            // and changing it in either one shows in both.
-            this.commentList = source.commentList;
+            // Builds a new list so the copy's comments can be changed without touching the source.
+            this.commentList = new List<string>(source.commentList);
         }
 
         public string outElement

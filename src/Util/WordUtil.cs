@@ -454,23 +454,23 @@ namespace ModelAnalysis.Util
             if (0 == operationCount)
             {
                 object operation1 = Missing.Value;
-                // The operations block begins three rows below the last attribute row, which is
-                // row 3 + attributeCount. The seven deletes clear the cells of that row, and the
-                // heading row above it is labelled empty.
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation1);
+                // The "Operations" row is row 3 + attributeCount + 1, and the operation row and the
+                // argument row (3 + 4 = 7 cells) follow it from row 3 + attributeCount + 2. The seven
+                // deletes at that row remove both, and the "Operations" row is labelled empty.
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation1);
                 object operation2 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation2);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation2);
                 object operation3 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation3);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation3);
                 object operation4 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation4);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation4);
                 object operation5 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation5);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation5);
                 object operation6 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation6);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation6);
                 object operation7 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 3, 1).Delete(ref operation7);
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Range.Text = "Operations なし";
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation7);
+                document.Tables[index + 1].Cell(3 + attributeCount + 1, 1).Range.Text = "Operations なし";
             }
             else
             {
