@@ -140,7 +140,7 @@ namespace ModelAnalysis
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(486, 307);
+            this.ClientSize = new System.Drawing.Size(486, 330);
             this.ControlBox = false;
             this.Controls.Add(this.dgDiagram);
             this.Controls.Add(this.label1);

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -161,7 +162,7 @@ namespace EA
             using (Bitmap bmp = new Bitmap(400, 300))
             {
                 using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.White);
-                bmp.Save(fileName, ImageFormat.Png);
+                using (FileStream fs = new FileStream(fileName, FileMode.Create)) bmp.Save(fs, ImageFormat.Png);
             }
             return true;
         }
