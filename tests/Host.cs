@@ -34,6 +34,22 @@ namespace ModelAnalysis.Tests
         {
             string file = Temp(".xml");
             File.WriteAllText(file, "<Model>" + modelXml + "</Model>");
+            return StartFile(file, out connector);
+        }
+
+        /// <summary>The sample model that the start opens.</summary>
+        public static string SampleModel
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "stubs", "sample-model.xml"))) dir = Path.GetDirectoryName(dir);
+                return Path.Combine(dir, "stubs", "sample-model.xml");
+            }
+        }
+
+        public static EA.Repository StartFile(string file, out Connector connector)
+        {
             EA.Repository repository = new EA.Repository();
             connector = new Connector();
             connector.EA_OnPostInitialized(repository);

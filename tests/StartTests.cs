@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -10,13 +9,8 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void StartAddsTheTabsHandsThemTheModelAndReleasesItOnClose()
         {
-            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "sample-model.xml"))) dir = Path.GetDirectoryName(dir);
-            EA.Repository repository = new EA.Repository();
-            Connector connector = new Connector();
-            connector.EA_OnPostInitialized(repository);
-            repository.OpenFile(Path.Combine(dir, "stubs", "sample-model.xml"));
-            connector.EA_FileOpen(repository);
+            Connector connector;
+            EA.Repository repository = Host.StartFile(Host.SampleModel, out connector);
 
             Form host = ModelAnalysisExample.Program.CreateHost(repository, connector);
             TabControl tabs = host.Controls.OfType<TabControl>().Single();
