@@ -19,6 +19,7 @@ namespace ModelAnalysis.Tests
 
         static Host()
         {
+            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
             // The settings folder (ApplicationData) lies under it.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Dir);
