@@ -74,14 +74,21 @@ namespace ModelAnalysis.Tests
 
         private static string[] Row(params string[] cells) { return cells; }
 
-        [Fact]
-        public void RequirementListGivesIdNameAndTextOfEachRequirementAndWritesItAsCsv()
+        /// <summary>Clicks the extraction button of 要件一覧 with the requirement diagram open.</summary>
+        private static RequirementSubWndCtrl ExtractRequirements(string button)
         {
             Connector connector;
             EA.Repository repository = Host.Start(Requirements, out connector);
             RequirementSubWndCtrl tab = Host.Tab<RequirementSubWndCtrl>(repository);
             Host.Open(repository, 1);
-            Host.Click(tab, "btnExtractReq");
+            Host.Click(tab, button);
+            return tab;
+        }
+
+        [Fact]
+        public void RequirementListGivesIdNameAndTextOfEachRequirementAndWritesItAsCsv()
+        {
+            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractReq");
             Assert.Equal(new[] { Row("1", "R-1", "要求A", "本文A", "0"), Row("2", "R-2", "要求B", "本文B", "1") }, Host.Cells(tab, "dgReq"));
 
             string csv = Host.Temp(".csv");
@@ -92,11 +99,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void RequirementToUseCaseGivesARowPerRefiningUseCaseAndAnEmptyOneWithout()
         {
-            Connector connector;
-            EA.Repository repository = Host.Start(Requirements, out connector);
-            RequirementSubWndCtrl tab = Host.Tab<RequirementSubWndCtrl>(repository);
-            Host.Open(repository, 1);
-            Host.Click(tab, "btnExtractUC");
+            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractUC");
             Assert.Equal(new[] {
                 Row("1", "R-1", "要求A", "本文A", "0", "UC-1", "UC1"),
                 Row("2", "R-1", "要求A", "本文A", "1", "UC-2", "UC2"),
@@ -110,11 +113,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void RequirementToBlockGivesTheSatisfyingBlocksWithTheirIdTag()
         {
-            Connector connector;
-            EA.Repository repository = Host.Start(Requirements, out connector);
-            RequirementSubWndCtrl tab = Host.Tab<RequirementSubWndCtrl>(repository);
-            Host.Open(repository, 1);
-            Host.Click(tab, "btnExtractBl");
+            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractBl");
             Assert.Equal(new[] {
                 Row("1", "R-1", "要求A", "本文A", "0", "B-1", "BlockX"),
                 Row("2", "R-2", "要求B", "本文B", "1", "", "") }, Host.Cells(tab, "dgReq"));
