@@ -46,7 +46,6 @@ namespace EA
 
     public class Package : ModelItem
     {
-        public string Name { get; set; }
         public Collection Packages { get { return Of("Package"); } }
         public Collection Elements { get { return Of("Element"); } }
         public Collection Diagrams { get { return Of("Diagram"); } }
