@@ -15,11 +15,10 @@ namespace ModelAnalysis.Tests
     /// <summary>Does EA's part for the tests: starts the add-in on a model and answers its dialogs.</summary>
     static class Host
     {
-        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ModelAnalysisTests");
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "ModelAnalysisTests" + Guid.NewGuid().ToString("N"));
 
         static Host()
         {
-            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
             // The settings folder (ApplicationData) lies under it.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Dir);
