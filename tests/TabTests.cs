@@ -74,21 +74,21 @@ namespace ModelAnalysis.Tests
 
         private static string[] Row(params string[] cells) { return cells; }
 
-        /// <summary>Clicks the extraction button of 要件一覧 with the requirement diagram open.</summary>
-        private static RequirementSubWndCtrl ExtractRequirements(string button)
+        /// <summary>Starts on the model, opens its diagram 1 with the given objects selected and clicks the tab's extraction button, which warns of nothing.</summary>
+        private static T Extract<T>(string model, string button, params int[] selected)
         {
             Connector connector;
-            EA.Repository repository = Host.Start(Requirements, out connector);
-            RequirementSubWndCtrl tab = Host.Tab<RequirementSubWndCtrl>(repository);
-            Host.Open(repository, 1);
-            Host.Click(tab, button);
+            EA.Repository repository = Host.Start(model, out connector);
+            T tab = Host.Tab<T>(repository);
+            Host.Open(repository, 1, selected);
+            Assert.Empty(Host.Click(tab, button));
             return tab;
         }
 
         [Fact]
         public void RequirementListGivesIdNameAndTextOfEachRequirementAndWritesItAsCsv()
         {
-            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractReq");
+            RequirementSubWndCtrl tab = Extract<RequirementSubWndCtrl>(Requirements, "btnExtractReq");
             Assert.Equal(new[] { Row("1", "R-1", "要求A", "本文A", "0"), Row("2", "R-2", "要求B", "本文B", "1") }, Host.Cells(tab, "dgReq"));
 
             string csv = Host.Temp(".csv");
@@ -99,7 +99,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void RequirementToUseCaseGivesARowPerRefiningUseCaseAndAnEmptyOneWithout()
         {
-            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractUC");
+            RequirementSubWndCtrl tab = Extract<RequirementSubWndCtrl>(Requirements, "btnExtractUC");
             Assert.Equal(new[] {
                 Row("1", "R-1", "要求A", "本文A", "0", "UC-1", "UC1"),
                 Row("2", "R-1", "要求A", "本文A", "1", "UC-2", "UC2"),
@@ -113,7 +113,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void RequirementToBlockGivesTheSatisfyingBlocksWithTheirIdTag()
         {
-            RequirementSubWndCtrl tab = ExtractRequirements("btnExtractBl");
+            RequirementSubWndCtrl tab = Extract<RequirementSubWndCtrl>(Requirements, "btnExtractBl");
             Assert.Equal(new[] {
                 Row("1", "R-1", "要求A", "本文A", "0", "B-1", "BlockX"),
                 Row("2", "R-2", "要求B", "本文B", "1", "", "") }, Host.Cells(tab, "dgReq"));
@@ -122,11 +122,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void RequirementTreeFillsTheLevelsWithTheDerivedChainAndItsUseCasesAndBlocks()
         {
-            Connector connector;
-            EA.Repository repository = Host.Start(Requirements, out connector);
-            TreeSubWndCtrl tab = Host.Tab<TreeSubWndCtrl>(repository);
-            Host.Open(repository, 1, 1);
-            Assert.Empty(Host.Click(tab, "btnTree"));
+            TreeSubWndCtrl tab = Extract<TreeSubWndCtrl>(Requirements, "btnTree", 1);
             Assert.Equal(new[] {
                 Row("1", "R-1:要求A", "", "", "UC-1:UC1,UC-2:UC2", "B-1:BlockX"),
                 Row("2", "R-1:要求A", "R-3:要求C", "", "", ""),
@@ -143,11 +139,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void FtaTreeGivesOneRowPerLeafWithItsWholePath()
         {
-            Connector connector;
-            EA.Repository repository = Host.Start(Fta, out connector);
-            FTASubWndCtrl tab = Host.Tab<FTASubWndCtrl>(repository);
-            Host.Open(repository, 1, 1);
-            Host.Click(tab, "btnTree");
+            FTASubWndCtrl tab = Extract<FTASubWndCtrl>(Fta, "btnTree", 1);
             Assert.Equal(new[] {
                 Row("1", "Top(TopEvent)", "G(OrGate)", "B1(BasicEvent)", ""),
                 Row("2", "Top(TopEvent)", "G(OrGate)", "I(IntermediateEvent)", "B2(BasicEvent)") }, Host.Cells(tab, "dgTree"));
@@ -162,11 +154,7 @@ namespace ModelAnalysis.Tests
         [Fact]
         public void HsiListsHardwareToSoftwareSignalsAndLeavesHardwareLinksOut()
         {
-            Connector connector;
-            EA.Repository repository = Host.Start(Hsi, out connector);
-            SafetyHSISubWndCtrl tab = Host.Tab<SafetyHSISubWndCtrl>(repository);
-            Host.Open(repository, 1);
-            Host.Click(tab, "btnExtract");
+            SafetyHSISubWndCtrl tab = Extract<SafetyHSISubWndCtrl>(Hsi, "btnExtract");
             Assert.Equal(new[] { Row("センサ", "HW", "Speed", "制御", "SW") }, Host.Cells(tab, "dgHSI"));
 
             string csv = Host.Temp(".csv");
