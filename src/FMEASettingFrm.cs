@@ -115,13 +115,12 @@ namespace ModelAnalysis
         }
 
         /// <summary>
-        /// Uses the selected row rather than e.RowIndex, so the edit is written to the list entry
-        /// of the selected row.
+        /// Uses e.RowIndex, so the edit is written to the list entry of the row that was changed.
         /// </summary>
         private void dgCols_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgCols.SelectedRows.Count == 0) return;
-            int idx = dgCols.SelectedRows[0].Index;
+            if (e.RowIndex < 0) return;
+            int idx = e.RowIndex;
             object val = dgCols.Rows[idx].Cells[0].Value;
             // Clearing a cell gives a null value, which is then stored in the list as is.
             m_colsList[idx] = (string)val;
@@ -179,8 +178,8 @@ namespace ModelAnalysis
 
         private void dgWords_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgWords.SelectedRows.Count == 0) return;
-            int idx = dgWords.SelectedRows[0].Index;
+            if (e.RowIndex < 0) return;
+            int idx = e.RowIndex;
             object val = dgWords.Rows[idx].Cells[0].Value;
             // A null from a cleared cell is stored in the word list as is, the same as for
             // columns.

@@ -242,7 +242,7 @@ namespace ModelAnalysis
             {
                 for (int i = 0; i < col; i++)
                 {
-                    sr.Write("\"" + dgTree[i,j].Value + "\",");
+                    sr.Write("\"" + Convert.ToString(dgTree[i,j].Value).Replace("\"", "\"\"") + "\",");
                 }
                 sr.Write("\r\n");
             }

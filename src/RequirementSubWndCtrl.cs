@@ -259,16 +259,15 @@ namespace ModelAnalysis
 
                     otherFlg = true;
                     string otherName = otherEle.Name;
-                    string otherStereotype = otherEle.Stereotype;
+                    string otherId2 = SAUtil.getId(otherEle);
 
                     ReqParam param = new ReqParam();
                     param.ReqId = reqId;
                     param.ReqName = reqName;
                     param.ReqDetail = reqDetail;
-                    // The use case column is filled with the element's stereotype, while the block
-                    // extraction uses the ID tag. The CSV header still calls this column the use
-                    // case ID.
-                    param.OtherId = otherStereotype;
+                    // The use case column takes the ID tag, or the stereotype when there is none,
+                    // as the requirement tree shows it.
+                    param.OtherId = otherId2;
                     param.OtherName = otherName;
                     m_reqList.Add(param);
                 }
@@ -486,7 +485,7 @@ namespace ModelAnalysis
             // OKだった際のファイル名
             string fileName = dialog.FileName;
             // The file is written in Shift_JIS with CRLF line ends, and every field except No is
-            // wrapped in double quotes. For example, row 2 in mode 1 becomes:
+            // wrapped in double quotes, with quotes inside doubled. For example, row 2 in mode 1 becomes:
             // 2,"ID","name","detail".
             Encoding enc = Encoding.GetEncoding("Shift_JIS");
             // The second argument false overwrites an existing file. While m_Mode is still 0,
@@ -506,8 +505,8 @@ namespace ModelAnalysis
                     ReqParam param = m_reqList[i];
                     // 取得した値を設定する
                     sw.Write((i + 1).ToString() + ",");
-                    sw.Write("\"" + param.ReqId + "\"" + "," + "\"" + param.ReqName + "\"" + ","
-                           + "\"" + param.ReqDetail + "\"");
+                    sw.Write("\"" + param.ReqId.Replace("\"", "\"\"") + "\"" + "," + "\"" + param.ReqName.Replace("\"", "\"\"") + "\"" + ","
+                           + "\"" + param.ReqDetail.Replace("\"", "\"\"") + "\"");
 
                     // 行終端
                     sw.Write("\r\n");
@@ -531,9 +530,9 @@ namespace ModelAnalysis
                     ReqParam param = m_reqList[i];
                     // 取得した値を設定する
                     sw.Write((i + 1).ToString() + ",");
-                    sw.Write("\"" + param.ReqId + "\"" + "," + "\"" + param.ReqName + "\"" + ","
-                           + "\"" + param.ReqDetail + "\"" + ",");
-                    sw.Write("\"" + param.OtherId + "\"" + "," + "\"" + param.OtherName + "\"");
+                    sw.Write("\"" + param.ReqId.Replace("\"", "\"\"") + "\"" + "," + "\"" + param.ReqName.Replace("\"", "\"\"") + "\"" + ","
+                           + "\"" + param.ReqDetail.Replace("\"", "\"\"") + "\"" + ",");
+                    sw.Write("\"" + param.OtherId.Replace("\"", "\"\"") + "\"" + "," + "\"" + param.OtherName.Replace("\"", "\"\"") + "\"");
 
                     // 行終端
                     sw.Write("\r\n");

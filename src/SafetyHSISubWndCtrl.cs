@@ -230,7 +230,7 @@ namespace ModelAnalysis {
             // 型ポートの場合、自身のポートの方向がIsConjugatedを満たすか判定し、
             // Trueの場合はin/outを反転させて返す
             Collection attrContPT = portType.Elements;
-            String strIsconjugatedPt = null;
+            String strIsconjugatedPt = "";
             for (short at = 0; at < attrContPT.Count; at++) {
                 Element attrElemPT = (Element)attrContPT.GetAt(at);
                 // Only the direction tag of the first flow property on the port definition is
@@ -306,8 +306,8 @@ namespace ModelAnalysis {
             // ヘッダ出力
             sw.Write("\"出力側要素名\",\"出力側Type\",\"信号名\",\"入力側要素名\",\"入力側Type\"\r\n");
             foreach (HSIParam param in this.m_hsiList) {
-                sw.Write("\"" + param.OutElement + "\",\"" + param.OutType + "\",\"" + param.SignalName + "\",\""
-                       + param.InElement + "\",\"" + param.InType + "\"\r\n");
+                sw.Write("\"" + param.OutElement.Replace("\"", "\"\"") + "\",\"" + param.OutType + "\",\"" + param.SignalName.Replace("\"", "\"\"") + "\",\""
+                       + param.InElement.Replace("\"", "\"\"") + "\",\"" + param.InType + "\"\r\n");
             }
             sw.Close();
 

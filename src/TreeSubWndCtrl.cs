@@ -347,10 +347,9 @@ namespace ModelAnalysis
             {
                 for (short j = 0; j < colCnt; j++)
                 {
-                    // Values are wrapped in quotes but embedded quotes are not doubled; every
-                    // cell, the last one too, is followed by a comma, so data rows carry one more
-                    // trailing field than the header.
-                    sr.Write("\"" + dgTree[j, i].Value + "\",");
+                    // Values are wrapped in quotes with embedded quotes doubled; the cells are
+                    // separated by commas, so data rows have as many fields as the header.
+                    sr.Write((j == 0 ? "" : ",") + "\"" + Convert.ToString(dgTree[j, i].Value).Replace("\"", "\"\"") + "\"");
                 }
                 sr.Write("\r\n");
             }

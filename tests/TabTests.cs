@@ -12,7 +12,7 @@ namespace ModelAnalysis.Tests
   <Element ElementID='1' ElementGUID='{1}' Name='要求A' Type='Requirement' MetaType='Requirement'><TaggedValue Name='id' Value='R-1'/><TaggedValue Name='text' Notes='本文A'/></Element>
   <Element ElementID='2' ElementGUID='{2}' Name='要求B' Type='Requirement' MetaType='Requirement'><TaggedValue Name='id' Value='R-2'/><TaggedValue Name='text' Notes='本文B'/></Element>
   <Element ElementID='3' ElementGUID='{3}' Name='UC1' Type='UseCase' MetaType='UseCase' Stereotype='UC-1'/>
-  <Element ElementID='4' ElementGUID='{4}' Name='UC2' Type='UseCase' MetaType='UseCase' Stereotype='UC-2'/>
+  <Element ElementID='4' ElementGUID='{4}' Name='UC2' Type='UseCase' MetaType='UseCase' Stereotype='usecase'><TaggedValue Name='id' Value='UC-2'/></Element>
   <Element ElementID='5' ElementGUID='{5}' Name='BlockX' Type='Class' MetaType='Block'><TaggedValue Name='id' Value='B-1'/></Element>
   <Element ElementID='6' ElementGUID='{6}' Name='要求C' Type='Requirement' MetaType='Requirement'><TaggedValue Name='id' Value='R-3'/></Element>
   <Element ElementID='7' ElementGUID='{7}' Name='要求D' Type='Requirement' MetaType='Requirement'><TaggedValue Name='id' Value='R-4'/></Element>
@@ -53,6 +53,7 @@ namespace ModelAnalysis.Tests
   <Element ElementID='4' ElementGUID='{SIG}' Name='Speed' MetaType='InterfaceBlock'>
     <Element ElementID='5' ElementGUID='{FP}' Name='v' MetaType='FlowProperty'><TaggedValue Name='direction' Value='out'/></Element>
   </Element>
+  <Element ElementID='6' ElementGUID='{NOFP}' Name='Empty' MetaType='InterfaceBlock'/>
   <Element ElementID='10' ElementGUID='{OWNER}' Name='車両' MetaType='Block'>
     <Element ElementID='11' ElementGUID='{P1}' Name='sensor' MetaType='Part' Stereotype='hardware' MiscData0='{HW}'>
       <Element ElementID='12' ElementGUID='{PO1}' Name='out1' MetaType='Port' MiscData0='{SIG}'><CustomProperty Name='isConjugated' Value='0'/></Element>
@@ -60,6 +61,7 @@ namespace ModelAnalysis.Tests
     </Element>
     <Element ElementID='14' ElementGUID='{P2}' Name='ctrl' MetaType='Part' Stereotype='software' MiscData0='{SW}'>
       <Element ElementID='15' ElementGUID='{PO3}' Name='in1' MetaType='Port' MiscData0='{SIG}'><CustomProperty Name='isConjugated' Value='-1'/></Element>
+      <Element ElementID='18' ElementGUID='{PO5}' Name='st' MetaType='Port' MiscData0='{NOFP}'><CustomProperty Name='isConjugated' Value='-1'/></Element>
     </Element>
     <Element ElementID='16' ElementGUID='{P3}' Name='motor' MetaType='Part' Stereotype='hardware' MiscData0='{HW2}'>
       <Element ElementID='17' ElementGUID='{PO4}' Name='in2' MetaType='Port' MiscData0='{SIG}'><CustomProperty Name='isConjugated' Value='-1'/></Element>
@@ -131,9 +133,9 @@ namespace ModelAnalysis.Tests
             string csv = Host.Temp(".csv");
             Host.Click(tab, "btnOutput", csv);
             Assert.Equal("\"No\",\"要求 レベル1\",\"要求 レベル2\",\"要求 レベル3\",\"ユースケース\",\"ブロック\"\r\n"
-                + "\"1\",\"R-1:要求A\",\"\",\"\",\"UC-1:UC1,UC-2:UC2\",\"B-1:BlockX\",\r\n"
-                + "\"2\",\"R-1:要求A\",\"R-3:要求C\",\"\",\"\",\"\",\r\n"
-                + "\"3\",\"R-1:要求A\",\"R-3:要求C\",\"R-4:要求D\",\"\",\"B-1:BlockX\",\r\n", Host.ReadCsv(csv));
+                + "\"1\",\"R-1:要求A\",\"\",\"\",\"UC-1:UC1,UC-2:UC2\",\"B-1:BlockX\"\r\n"
+                + "\"2\",\"R-1:要求A\",\"R-3:要求C\",\"\",\"\",\"\"\r\n"
+                + "\"3\",\"R-1:要求A\",\"R-3:要求C\",\"R-4:要求D\",\"\",\"B-1:BlockX\"\r\n", Host.ReadCsv(csv));
         }
 
         [Fact]

@@ -132,6 +132,9 @@ namespace ModelAnalysis.Util
 
             }
             File.Delete(sysml_BDD);
+            File.Delete(sysml_context);
+            File.Delete(sysml_IBD);
+            File.Delete(others);
             
             // Merging needs every temp file saved and every per-diagram Word instance closed
             // first. Temp files are removed only after the merged file has been written.
