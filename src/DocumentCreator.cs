@@ -199,7 +199,6 @@ namespace ModelAnalysis
 						if(null != portType)
 						{
 							// 宣言側から方向を取得
-							IDualCollection flowProperties = portType.Elements;
 							string dir = null;
 							// Only the first FlowProperty of the port type decides the direction;
 							// any later ones are ignored.
@@ -222,7 +221,6 @@ namespace ModelAnalysis
 								else
 								{
 									// 割り当て側から方向を取得
-									IDualCollection customProperties =  port.CustomProperties;
 									string strDir = null;
 									foreach(CustomProperty property in port.CustomProperties)
 									{
@@ -259,7 +257,6 @@ namespace ModelAnalysis
                             else
                             {
                                 // 割り当て側から方向を取得
-                                IDualCollection customProperties = port.CustomProperties;
                                 string strDir2 = null;
                                 foreach (CustomProperty property in port.CustomProperties)
                                 {
@@ -484,15 +481,15 @@ namespace ModelAnalysis
 			}
 
 			// 操作
-			IDualCollection opeationList = target.Methods;
-			if(null != opeationList && 0 < opeationList.Count)
+			IDualCollection operationList = target.Methods;
+			if(null != operationList && 0 < operationList.Count)
             {
-				for(short i=0 ; opeationList.Count > i ; i++)
+				for(short i=0 ; operationList.Count > i ; i++)
 				{
-					Method method = (Method)opeationList.GetAt(i);
+					Method method = (Method)operationList.GetAt(i);
 					OperationParam opParam = new OperationParam();
 					blockParam.getOperationList().Add(opParam);
-					opParam.Name = DocCrUtil.getOperaionName(method);
+					opParam.Name = DocCrUtil.getOperationName(method);
 					opParam.RetVal = method.ReturnType;
 					opParam.Desc = method.Notes;
 
@@ -560,7 +557,7 @@ namespace ModelAnalysis
 			for(short i = 0; packageList.Count > i; i++)
 			{
 				Package pack = (Package)packageList.GetAt(i);
-				retreiveDialogFromPackage(pack);
+				retreiveDiagramFromPackage(pack);
 			}
         }
 
@@ -568,7 +565,7 @@ namespace ModelAnalysis
 		/// パッケージから図表取得(再帰的)
 		/// </summary>
 		/// <param name="source"></param>
-		protected void retreiveDialogFromPackage(Package source)
+		protected void retreiveDiagramFromPackage(Package source)
 		{
 			// 図表リスト
 			foreach(Diagram diagram in source.Diagrams)
@@ -590,7 +587,7 @@ namespace ModelAnalysis
 			for(short i = 0; packageList.Count > i; i++)
 			{
 				Package package = (Package)packageList.GetAt(i);
-				retreiveDialogFromPackage(package);
+				retreiveDiagramFromPackage(package);
 			}
 		}
 

@@ -76,7 +76,7 @@ namespace ModelAnalysis.Util
             return name;
         }
 
-        public static String getOperaionName(EA.Method source)
+        public static String getOperationName(EA.Method source)
         {
             String name = source.Alias;
             if (name == null || name.Length == 0)
