@@ -11,11 +11,11 @@ namespace ModelAnalysis.Util
     public class WordUtil
     {
         public static bool createNewWord(string targetFile, 
-                                         List<DiagramParam> dialogList)
+                                         List<DiagramParam> diagramList)
         {
             // With an empty list no template is written and no output file is created, but the
             // result is still true.
-            if (0 >= dialogList.Count)
+            if (0 >= diagramList.Count)
             {
                 return true;
             }
@@ -27,35 +27,35 @@ namespace ModelAnalysis.Util
 
             List<string> tempFiles = new List<string>();
 
-            for (int index = 0; index < dialogList.Count; index++)
+            for (int index = 0; index < diagramList.Count; index++)
             {
-                DiagramParam dialog = dialogList[index];
+                DiagramParam diagramParam = diagramList[index];
                 // A separate hidden Word instance is used for each diagram and quit at the end of
                 // the iteration.
                 Word.Application word = new Word.Application();
                 word.Visible = false;
 
-                // ダイアログ情報にBlock情報がある場合はBDD(ﾌﾞﾛｯｸ名とか入れる)
+                // 図表情報にBlock情報がある場合はBDD(ﾌﾞﾛｯｸ名とか入れる)
                 Word.Document document = null;
                 // This condition picks the template, and the same condition below picks the
                 // section builder. The two must stay identical, because each builder indexes the
                 // rows and cells of its own template.
-                if (((DiagramKind.KIND_SYSML_BDD == dialog.Kind) ||
-                     (DiagramKind.KIND_UML_CLS == dialog.Kind)) &&
-                    (0 < dialog.getBlockList().Count))
+                if (((DiagramKind.KIND_SYSML_BDD == diagramParam.Kind) ||
+                     (DiagramKind.KIND_UML_CLS == diagramParam.Kind)) &&
+                    (0 < diagramParam.getBlockList().Count))
                 {
                     object templatePathObj = sysml_BDD; 
                     document = word.Documents.Open(ref templatePathObj);
                 }
-                // ダイアログ情報にContext情報がある場合はContext
-                else if ((DiagramKind.KIND_SYSML_CONTEXT == dialog.Kind) &&
-                         (0 < dialog.getContextList().Count))
+                // 図表情報にContext情報がある場合はContext
+                else if ((DiagramKind.KIND_SYSML_CONTEXT == diagramParam.Kind) &&
+                         (0 < diagramParam.getContextList().Count))
                 {
                     object templatePathObj = sysml_context;
                     document = word.Documents.Open(ref templatePathObj);
                 }
-                else if ((DiagramKind.KIND_SYSML_IBD == dialog.Kind) && 
-                         (0 < dialog.getPropertyList().Count))
+                else if ((DiagramKind.KIND_SYSML_IBD == diagramParam.Kind) && 
+                         (0 < diagramParam.getPropertyList().Count))
                 {
                     object templatePathObj = sysml_IBD;
                     document = word.Documents.Open(ref templatePathObj);
@@ -70,13 +70,13 @@ namespace ModelAnalysis.Util
                 // The title marker is replaced before the marker search, so the search only looks
                 // for the figure marker.
                 searchWordReplaceAll(word, "<DiagramTitle>", 
-                                     dialog.Name + "[" + SAUtil.getDiagramKindName(dialog.Diagram) + "]");
+                                     diagramParam.Name + "[" + SAUtil.getDiagramKindName(diagramParam.Diagram) + "]");
                 try
                 {
                     // With replace set to 0 the marker is only found, which makes it the
                     // selection. The picture is then inserted at that selection.
                     searchWord(word, "<DiagramFig>");
-                    document.Application.Selection.InlineShapes.AddPicture(dialog.TargetFig,
+                    document.Application.Selection.InlineShapes.AddPicture(diagramParam.TargetFig,
                                                                            Missing.Value,
                                                                            Missing.Value,
                                                                            Missing.Value);
@@ -86,28 +86,28 @@ namespace ModelAnalysis.Util
                    throw ex;
                 }
 
-                // ダイアログ情報にBlock情報がある場合はBDD(ﾌﾞﾛｯｸ名とか入れる)
-                if ((DiagramKind.KIND_SYSML_BDD == dialog.Kind || DiagramKind.KIND_UML_CLS == dialog.Kind) && 
-                    0 < dialog.getBlockList().Count)
+                // 図表情報にBlock情報がある場合はBDD(ﾌﾞﾛｯｸ名とか入れる)
+                if ((DiagramKind.KIND_SYSML_BDD == diagramParam.Kind || DiagramKind.KIND_UML_CLS == diagramParam.Kind) && 
+                    0 < diagramParam.getBlockList().Count)
                 {
-                    createBlockSection(dialog, word, document);
+                    createBlockSection(diagramParam, word, document);
                 }
-                // ダイアログ情報にContext情報がある場合はContext
-                else if ((DiagramKind.KIND_SYSML_CONTEXT == dialog.Kind) &&
-                         0 < dialog.getContextList().Count)
+                // 図表情報にContext情報がある場合はContext
+                else if ((DiagramKind.KIND_SYSML_CONTEXT == diagramParam.Kind) &&
+                         0 < diagramParam.getContextList().Count)
                 {
                     // Contextはここでつくる
-                    createContextSection(dialog, word, document);
+                    createContextSection(diagramParam, word, document);
                 }
-                else if ((DiagramKind.KIND_SYSML_IBD == dialog.Kind) &&
-                         0 < dialog.getPropertyList().Count)
+                else if ((DiagramKind.KIND_SYSML_IBD == diagramParam.Kind) &&
+                         0 < diagramParam.getPropertyList().Count)
                 {
-                    createIBDSection(dialog, word, document);
+                    createIBDSection(diagramParam, word, document);
                 }
 
                 // A single diagram is saved straight to the target, so tempFiles stays empty and
                 // no merge takes place.
-                if (dialogList.Count == 1)
+                if (diagramList.Count == 1)
                 {
                     document.SaveAs2(targetFile);
                 }
@@ -210,17 +210,13 @@ namespace ModelAnalysis.Util
 
                 if (0 == portCount)
                 {
-                    object objMissing = System.Reflection.Missing.Value;
-                    document.Tables[i + 1].Cell(3, 1).Delete(ref objMissing);
-                    object objMissing2 = System.Reflection.Missing.Value;
+                    document.Tables[i + 1].Cell(3, 1).Delete(ref missingObj);
                     // Each Delete on Cell(3, 1) shifts the remaining cells of row 3 left, so
                     // repeating it at the same index removes the row's cells one after another.
                     // This happens only when the part has no ports.
-                    document.Tables[i + 1].Cell(3, 1).Delete(ref objMissing2);
-                    object objMissing3 = System.Reflection.Missing.Value;
-                    document.Tables[i + 1].Cell(3, 1).Delete(ref objMissing3);
-                    object objMissing4 = System.Reflection.Missing.Value;
-                    document.Tables[i + 1].Cell(3, 1).Delete(ref objMissing4);
+                    document.Tables[i + 1].Cell(3, 1).Delete(ref missingObj);
+                    document.Tables[i + 1].Cell(3, 1).Delete(ref missingObj);
+                    document.Tables[i + 1].Cell(3, 1).Delete(ref missingObj);
                     document.Tables[i + 1].Cell(2, 1).Range.Text = "Ports なし";
 
                     continue;
@@ -350,38 +346,26 @@ namespace ModelAnalysis.Util
             document.Tables[index + 1].Cell(1, 1).Range.Text = "Description: " + targetBlock.Desc;
 
             // Name Type Options Moltipricityの行はもういらない
-            object start = Missing.Value;
+            object missing = Missing.Value;
             // Deletes run from higher rows to lower ones, so removing a cell never shifts the
             // index of a later target row. Repeats at one index remove successive cells of that
             // row.
-            document.Tables[index + 1].Cell(7,1).Delete(ref start);
-            object end = Missing.Value;
-            document.Tables[index + 1].Cell(7,1).Delete(ref end);
-            object start2 = Missing.Value;
-            document.Tables[index + 1].Cell(7,1).Delete(ref start2);
-            object end11 = Missing.Value;
-            document.Tables[index + 1].Cell(7,1).Delete(ref end11);
+            document.Tables[index + 1].Cell(7,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(7,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(7,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(7,1).Delete(ref missing);
 
-            object start1 = Missing.Value;
-            document.Tables[index + 1].Cell(6,1).Delete(ref start1);
+            document.Tables[index + 1].Cell(6,1).Delete(ref missing);
 
-            object operation1 = Missing.Value;
-            document.Tables[index + 1].Cell(5,1).Delete(ref operation1);
+            document.Tables[index + 1].Cell(5,1).Delete(ref missing);
 
-            object operation2 = Missing.Value;
-            document.Tables[index + 1].Cell(4, 1).Delete(ref operation2);
-            object operationEnd = Missing.Value;
-            document.Tables[index + 1].Cell(4,1).Delete(ref operationEnd);
-            object end1 = Missing.Value;
-            document.Tables[index + 1].Cell(4,1).Delete(ref end1);
-            object end2 = Missing.Value;
-            document.Tables[index + 1].Cell(4,1).Delete(ref end2);
-            object endName11 = Missing.Value;
-            document.Tables[index + 1].Cell(4, 1).Delete(ref endName11);
-            object endName1111 = Missing.Value;
-            document.Tables[index + 1].Cell(3, 1).Delete(ref endName1111);
-            object end122 = Missing.Value;
-            document.Tables[index + 1].Cell(2, 1).Delete(ref end122);
+            document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+            document.Tables[index + 1].Cell(4,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(4,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(4,1).Delete(ref missing);
+            document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+            document.Tables[index + 1].Cell(3, 1).Delete(ref missing);
+            document.Tables[index + 1].Cell(2, 1).Delete(ref missing);
             // After trimming, row 2 is the single enumeration literal row. Its widths, 170 + 342 =
             // 512, match the full table width used elsewhere.
             document.Tables[index + 1].Cell(2, 1).Width = 170.0f;
@@ -415,18 +399,14 @@ namespace ModelAnalysis.Util
             int attributeCount = targetBlock.getAttributeList().Count;
             if (0 == attributeCount)
             {
-                object start1 = Missing.Value;
+                object missing = Missing.Value;
                 // Attributes start at row 4. Five deletes at the same index clear the five
                 // attribute columns, and row 3 then shows that there are no attributes.
-                document.Tables[index + 1].Cell(4, 1).Delete(ref start1);
-                object start2 = Missing.Value;
-                document.Tables[index + 1].Cell(4, 1).Delete(ref start2);
-                object start3 = Missing.Value;
-                document.Tables[index + 1].Cell(4, 1).Delete(ref start3);
-                object start4 = Missing.Value;
-                document.Tables[index + 1].Cell(4, 1).Delete(ref start4);
-                object start5 = Missing.Value;
-                document.Tables[index + 1].Cell(4, 1).Delete(ref start5);
+                document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(4, 1).Delete(ref missing);
                 document.Tables[index + 1].Cell(3, 1).Range.Text = "Attributes なし";
             }
             else
@@ -456,23 +436,17 @@ namespace ModelAnalysis.Util
             int operationCount = targetBlock.getOperationList().Count;
             if (0 == operationCount)
             {
-                object operation1 = Missing.Value;
+                object missing = Missing.Value;
                 // The "Operations" row is row 3 + attributeCount + 1, and the operation row and the
                 // argument row (3 + 4 = 7 cells) follow it from row 3 + attributeCount + 2. The seven
                 // deletes at that row remove both, and the "Operations" row is labelled empty.
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation1);
-                object operation2 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation2);
-                object operation3 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation3);
-                object operation4 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation4);
-                object operation5 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation5);
-                object operation6 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation6);
-                object operation7 = Missing.Value;
-                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref operation7);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
+                document.Tables[index + 1].Cell(3 + attributeCount + 2, 1).Delete(ref missing);
                 document.Tables[index + 1].Cell(3 + attributeCount + 1, 1).Range.Text = "Operations なし";
             }
             else
@@ -484,13 +458,13 @@ namespace ModelAnalysis.Util
                     argCount += targetBlock.getOperationList()[j].getArgList().Count;
                 }
 
-                int c1 = argCount;
-                c1 += operationCount;
+                int operationRowCount = argCount;
+                operationRowCount += operationCount;
 
                 // Operation rows needed are one per operation plus one per argument. The template
-                // supplies two. For example, 2 operations with 1 and 2 arguments give c1 = 5, so 3
-                // rows are added.
-                for (int j = 0; j < (c1  - 2); j++)
+                // supplies two. For example, 2 operations with 1 and 2 arguments give
+                // operationRowCount = 5, so 3 rows are added.
+                for (int j = 0; j < (operationRowCount - 2); j++)
                 {
                     object rowObj = document.Tables[index + 1].Rows[3 + attributeCount + 3];
                     document.Tables[index + 1].Rows.Add(ref rowObj);
@@ -559,31 +533,29 @@ namespace ModelAnalysis.Util
                 // The last temp file becomes the base document. The others are inserted into it at
                 // the current selection, in list order.
                 Object file = trgFiles[trgFiles.Count - 1];
-                Object Nothing = System.Reflection.Missing.Value;
 
                 mWordDoc = mWordApp.Documents.Open(ref file,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing,
-                                                   ref Nothing);
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing,
+                                                   ref missing);
 
-                Word.Selection doc = mWordApp.Selection;
+                Word.Selection selection = mWordApp.Selection;
 
                 for (int i = 0; i < trgFiles.Count - 1; i++)
                 {
-                    string file_ = trgFiles[i];
-                    doc.InsertFile(file_, ref missing, ref missing, ref missing, ref missing);
+                    selection.InsertFile(trgFiles[i], ref missing, ref missing, ref missing, ref missing);
                 }
 
                 object outFileS = outFile;
@@ -634,9 +606,9 @@ namespace ModelAnalysis.Util
             object replaceWith = replaceStr;
             object missingObj = System.Reflection.Missing.Value;
             object matchCase = true;
-            // 2 is the value of wdReplaceAll. The array is passed by position through late
-            // binding, so it must follow the 15-parameter order of Find.Execute.
-            object replace = 2;
+            // The array is passed by position through late binding, so it must follow the
+            // 15-parameter order of Find.Execute.
+            object replace = Word.WdReplace.wdReplaceAll;
 
             object[] findArgs = new object[]
                                 {
@@ -671,8 +643,8 @@ namespace ModelAnalysis.Util
             object findText = findStr;
             object missingObj = Type.Missing;
             object matchCase = true;
-            // 0 means no replacement, so a successful find only moves the selection onto the text.
-            object replace = 0;
+            // With no replacement, a successful find only moves the selection onto the text.
+            object replace = Word.WdReplace.wdReplaceNone;
 
             object[] findArgs = new object[]{
 				findText,		//Find what 検索する文字列　
