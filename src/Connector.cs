@@ -125,8 +125,6 @@ namespace ModelAnalysis
 		/// <returns></returns>
 		public object EA_GetMenuItems(EA.Repository repository, string menuLocation, string menuName)
 		{
-			string[] returnMenu;
-
 			// EA asks with an empty menu name for the top level; the root name is returned as a
 			// single string.
 			if (menuName == "")
@@ -139,8 +137,7 @@ namespace ModelAnalysis
 				// モデル分析メニューの具体的な項目
 				string[] contextMenu = { m_ModelAnalysisMenu_DocGenerate };
 				// The item list under the root is returned as a string array.
-				returnMenu = contextMenu;
-				return returnMenu;
+				return contextMenu;
 			}
 			else return "";
 		}

@@ -150,12 +150,12 @@ namespace ModelAnalysis
         private void retrieveElem(Element elem, TreeParam parentParam, ref List<String> checkedConList)
         {
             int sourceId = elem.ElementID;
-            Collection cols = elem.Connectors;
+            Collection conns = elem.Connectors;
 
             // 自身に接続するすべての接続線を検査
-            for (short i = 0; i < cols.Count; i++)
+            for (short i = 0; i < conns.Count; i++)
             {
-                EA.Connector con = (EA.Connector)cols.GetAt(i);
+                EA.Connector con = (EA.Connector)conns.GetAt(i);
                 if (checkedConList.Contains(con.ConnectorGUID))
                 {
                     continue;
@@ -224,29 +224,29 @@ namespace ModelAnalysis
             string fname = sfd.FileName;
             Encoding enc = Encoding.GetEncoding("Shift_JIS");
 
-            StreamWriter sr = new StreamWriter(fname, false, enc);
+            StreamWriter sw = new StreamWriter(fname, false, enc);
 
             int col = dgTree.Columns.Count;
             int rc = dgTree.Rows.Count;
            
             // ヘッダ出力
-            sr.Write("\"No\",");
+            sw.Write("\"No\",");
             for (short i = 0; i < col - 1; i++)
             {
                 var head = "\"レベル" + (i + 1) + "\"";
-                sr.Write(head + ",");
+                sw.Write(head + ",");
             }
-            sr.Write("\r\n");
+            sw.Write("\r\n");
 
             for (int j = 0; j < rc; j++)
             {
                 for (int i = 0; i < col; i++)
                 {
-                    sr.Write("\"" + Convert.ToString(dgTree[i,j].Value).Replace("\"", "\"\"") + "\",");
+                    sw.Write("\"" + Convert.ToString(dgTree[i,j].Value).Replace("\"", "\"\"") + "\",");
                 }
-                sr.Write("\r\n");
+                sw.Write("\r\n");
             }
-            sr.Close();
+            sw.Close();
 
             MessageBox.Show(this, "ファイルに出力しました", "FTAツリー", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -44,7 +44,7 @@ namespace ModelAnalysis
             }
 
             //要件図を選択しているかチェック
-            Diagram diagram = m_repository.GetCurrentDiagram() as Diagram;
+            Diagram diagram = m_repository.GetCurrentDiagram();
             if (null == diagram)
             {
                 //ダイアグラムが選択されていないので終了.
@@ -125,10 +125,10 @@ namespace ModelAnalysis
             // maxRank fixes the column layout: levels 1..maxRank, then use case at maxRank+1 and
             // block at maxRank+2 (the "No" column is 0). A chain root -> A -> B gives maxRank 3,
             // use case column 4, block column 5.
-            foreach (ReqTreeParam list in m_reqList)
+            foreach (ReqTreeParam param in m_reqList)
             {
-                if (maxRank < list.Rank)
-                    maxRank = list.Rank;
+                if (maxRank < param.Rank)
+                    maxRank = param.Rank;
             }
 
             dgTree.Rows.Clear();
@@ -260,10 +260,10 @@ namespace ModelAnalysis
         private void retrieveElem(EA.Element elem, ReqTreeParam parentParam)
         {
             int id = elem.ElementID;
-            Collection cols = elem.Connectors;
-            for (short i = 0; i < cols.Count; i++)
+            Collection conns = elem.Connectors;
+            for (short i = 0; i < conns.Count; i++)
             {
-                EA.Connector conn = (EA.Connector)cols.GetAt(i);
+                EA.Connector conn = (EA.Connector)conns.GetAt(i);
                 if (conn.Stereotype.ToLower().Contains(IConst_SA.STEREOTYPE_SATISFY)
                       || conn.Stereotype.ToLower().Contains(IConst_SA.STEREOTYPE_REFINE)
                      || conn.Stereotype.ToLower().Contains(IConst_SA.STEREOTYPE_DERIVE))
@@ -326,21 +326,21 @@ namespace ModelAnalysis
             // The file is written in Shift_JIS so the Japanese headers and names match the
             // encoding the writer emits.
             Encoding enc = Encoding.GetEncoding("Shift_JIS");
-            StreamWriter sr = new StreamWriter(outFileName, false, enc);
+            StreamWriter sw = new StreamWriter(outFileName, false, enc);
 
             //ヘッダ部
             int colCnt = dgTree.Columns.Count;
             int rowCnt = dgTree.Rows.Count;
-            sr.Write("\"No\",");
+            sw.Write("\"No\",");
             // The grid holds No + maxRank level columns + use case + block, so colCnt - 3 is the
             // number of level headers.
             for (short i = 0; i < colCnt - 3; i++)
             {
                 string header = "\"" + @"要求 レベル" + (i + 1) + "\"";
-                sr.Write(header + ",");
+                sw.Write(header + ",");
             }
-            sr.Write("\"ユースケース\",\"ブロック\"");
-            sr.Write("\r\n");
+            sw.Write("\"ユースケース\",\"ブロック\"");
+            sw.Write("\r\n");
 
             //データ部
             for (short i = 0; i < rowCnt; i++)
@@ -349,12 +349,12 @@ namespace ModelAnalysis
                 {
                     // Values are wrapped in quotes with embedded quotes doubled; the cells are
                     // separated by commas, so data rows have as many fields as the header.
-                    sr.Write((j == 0 ? "" : ",") + "\"" + Convert.ToString(dgTree[j, i].Value).Replace("\"", "\"\"") + "\"");
+                    sw.Write((j == 0 ? "" : ",") + "\"" + Convert.ToString(dgTree[j, i].Value).Replace("\"", "\"\"") + "\"");
                 }
-                sr.Write("\r\n");
+                sw.Write("\r\n");
             }
 
-            sr.Close();
+            sw.Close();
 
             MessageBox.Show(this,
                     @"ファイルに出力しました",

@@ -333,11 +333,9 @@ namespace ModelAnalysis.Util
         /// <returns></returns>
         public static string getId(EA.Element source)
         {
-            string block_id = "";
-
             // The "id" tag takes precedence; the stereotype is used only when that tag is missing
             // or empty.
-            block_id = getTagInfo(source, "id");
+            string block_id = getTagInfo(source, IConst_SA.TAG_ID);
             if (block_id == null || block_id.Length == 0)
             {
                 string _stereo = source.Stereotype;
