@@ -259,7 +259,7 @@ namespace ModelAnalysis
 
                     otherFlg = true;
                     string otherName = otherEle.Name;
-                    string otherId2 = SAUtil.getId(otherEle);
+                    string otherDispId = SAUtil.getId(otherEle);
 
                     ReqParam param = new ReqParam();
                     param.ReqId = reqId;
@@ -267,7 +267,7 @@ namespace ModelAnalysis
                     param.ReqDetail = reqDetail;
                     // The use case column takes the ID tag, or the stereotype when there is none,
                     // as the requirement tree shows it.
-                    param.OtherId = otherId2;
+                    param.OtherId = otherDispId;
                     param.OtherName = otherName;
                     m_reqList.Add(param);
                 }
@@ -413,13 +413,13 @@ namespace ModelAnalysis
 
                     otherFlg = true;
                     string otherName = otherEle.Name;
-                    string otherId2 = SAUtil.getTagInfo(otherEle, IConst_SA.TAG_ID);
+                    string otherDispId = SAUtil.getTagInfo(otherEle, IConst_SA.TAG_ID);
 
                     ReqParam param = new ReqParam();
                     param.ReqId = reqId;
                     param.ReqName = reqName;
                     param.ReqDetail = reqDetail;
-                    param.OtherId = otherId2;
+                    param.OtherId = otherDispId;
                     param.OtherName = otherName;
                     m_reqList.Add(param);
                 }

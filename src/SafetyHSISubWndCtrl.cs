@@ -145,13 +145,13 @@ namespace ModelAnalysis {
                         Element elem1st = m_repository.GetElementByID(pid);
 
                         // 接続先ポートの親パートと、その型となるブロックを取得
-                        Element elem1stFpCont = null;
+                        Element blocktype1st = null;
                         // The connected element's parent is the part that owns the far port. Its
                         // MiscData(0) holds the GUID of that part's type block, whose name is
                         // shown in the grid.
-                        Element blocktype1st = m_repository.GetElementByID(elem1st.ParentID);
-                        if (blocktype1st.get_MiscData(0) != null && blocktype1st.get_MiscData(0).Length != 0) {
-                            elem1stFpCont = m_repository.GetElementByGuid(blocktype1st.get_MiscData(0));
+                        Element boundary1st = m_repository.GetElementByID(elem1st.ParentID);
+                        if (boundary1st.get_MiscData(0) != null && boundary1st.get_MiscData(0).Length != 0) {
+                            blocktype1st = m_repository.GetElementByGuid(boundary1st.get_MiscData(0));
                         } else {
                             continue;
                         }
@@ -161,8 +161,8 @@ namespace ModelAnalysis {
                         int portBlockType = 0;
                         // The software test runs after the hardware test, so a part carrying both
                         // stereotypes counts as SW (2).
-                        if (SAUtil.checkStereoType(IConst_SA.STEREOTYPE_HARDWARE, blocktype1st)) portBlockType = 1;
-                        if (SAUtil.checkStereoType(IConst_SA.STEREOTYPE_SOFTWARE, blocktype1st)) portBlockType = 2;
+                        if (SAUtil.checkStereoType(IConst_SA.STEREOTYPE_HARDWARE, boundary1st)) portBlockType = 1;
+                        if (SAUtil.checkStereoType(IConst_SA.STEREOTYPE_SOFTWARE, boundary1st)) portBlockType = 2;
                         if (portBlockType == 0) continue;
 
                         // HWとSWの間の接続のみ対象とする
@@ -198,12 +198,12 @@ namespace ModelAnalysis {
                         if (direction2nd.Equals(IConst_SA.DIR_OUT) || direction2nd.Equals(IConst_SA.DIR_INOUT)) {
                             hsi.OutElement = blocktype.Name;
                             hsi.OutType = getStrHS(portBoundaryType);
-                            hsi.InElement = elem1stFpCont.Name;
+                            hsi.InElement = blocktype1st.Name;
                             hsi.InType = getStrHS(portBlockType);
                         } else {
                             hsi.InElement = blocktype.Name;
                             hsi.InType = getStrHS(portBoundaryType);
-                            hsi.OutElement = elem1stFpCont.Name;
+                            hsi.OutElement = blocktype1st.Name;
                             hsi.OutType = getStrHS(portBlockType);
                         }
                         hsi.SignalName = elem2ndFpContName;
@@ -225,18 +225,18 @@ namespace ModelAnalysis {
         /// <param name="portType">ポート型要素</param>
         /// <returns>ポート方向(in,out,inout,inout_c)</returns>
         private String getPortDirection(Element childElem, Element portType) {
-            String retDirction = "";
+            String retDirection = "";
 
             // 型ポートの場合、自身のポートの方向がIsConjugatedを満たすか判定し、
             // Trueの場合はin/outを反転させて返す
             Collection attrContPT = portType.Elements;
-            String strIsconjugatedPt = "";
+            String strFlowDirection = "";
             for (short at = 0; at < attrContPT.Count; at++) {
                 Element attrElemPT = (Element)attrContPT.GetAt(at);
                 // Only the direction tag of the first flow property on the port definition is
                 // used.
                 if (attrElemPT.MetaType.Equals(IConst_SA.METATYPE_FLOW_PROPERTY)) {
-                    strIsconjugatedPt = SAUtil.getTagInfo(attrElemPT, IConst_SA.TAG_DIRECTION);
+                    strFlowDirection = SAUtil.getTagInfo(attrElemPT, IConst_SA.TAG_DIRECTION);
                     break;
                 }
             }
@@ -258,19 +258,19 @@ namespace ModelAnalysis {
                 // out becomes in, and inout becomes inout_c. Any other tag value yields an empty
                 // result.
                 if (strIsconjugated.Equals("-1")) {
-                    if (strIsconjugatedPt.Equals(IConst_SA.DIR_IN)) {
-                        retDirction = IConst_SA.DIR_OUT;
-                    } else if (strIsconjugatedPt.Equals(IConst_SA.DIR_OUT)) {
-                        retDirction = IConst_SA.DIR_IN;
-                    } else if (strIsconjugatedPt.Equals(IConst_SA.DIR_INOUT)) {
-                        retDirction = IConst_SA.DIR_INOUT_C;
+                    if (strFlowDirection.Equals(IConst_SA.DIR_IN)) {
+                        retDirection = IConst_SA.DIR_OUT;
+                    } else if (strFlowDirection.Equals(IConst_SA.DIR_OUT)) {
+                        retDirection = IConst_SA.DIR_IN;
+                    } else if (strFlowDirection.Equals(IConst_SA.DIR_INOUT)) {
+                        retDirection = IConst_SA.DIR_INOUT_C;
                     }
                 } else {
                     // A port that is not conjugated takes the flow property's direction unchanged.
-                    retDirction = strIsconjugatedPt;
+                    retDirection = strFlowDirection;
                 }
             }
-            return retDirction;
+            return retDirection;
         }
 
         /// <summary>
