@@ -134,9 +134,9 @@ namespace ModelAnalysis
                     dgTree[treeList.Count + 1, idxRow - 1].Value = sb.ToString();
                 }
 
-                List<String> treeList2 = new List<string>(treeList);
-                treeList2.Add(sb.ToString());
-                showSubElem(childParam, depth, ref idxRow, treeList2);
+                List<String> childTreeList = new List<string>(treeList);
+                childTreeList.Add(sb.ToString());
+                showSubElem(childParam, depth, ref idxRow, childTreeList);
             }
             return idxRow;
         }
